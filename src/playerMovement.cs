@@ -96,12 +96,12 @@ public class playerMovement : MonoBehaviour
                 statue.power4();
             }
         }
-        // Throwing needs the statue carried; power5 then drops it, which flips the statue but not
-        // p1Activated here.
+        // Throwing needs the statue carried; power5 then drops it, so p1Activated follows.
         if (Input.GetKeyDown("5") && p5Granted && p1Activated==false)
         {
             playerAS.PlayOneShot(playerJump);
             statue.power5();
+            p1Activated = true;
         }
     }
 

@@ -95,9 +95,8 @@ public class statueBehavior : MonoBehaviour
     {
         statueAS.PlayOneShot(statueDrop);
         mousePos = Camera.main.ScreenToWorldPoint(Input.mousePosition);
-        // The force uses the mouse world position, not its direction from the statue, so the throw
-        // depends on where the world origin lies.
-        rb.AddForce(mousePos * 50);
+        // The force points from the statue toward the mouse.
+        rb.AddForce((mousePos - (Vector2)transform.position) * 50);
         // Throwing drops the statue through the same toggle, so a dropped statue would be picked
         // back up.
         power1();

@@ -136,13 +136,25 @@ public class PlayerTests
     }
 
     [Fact]
-    public void PowerFiveThrowsTheCarriedStatueTowardTheMouse()
+    public void PowerFiveThrowsTheCarriedStatueTowardTheMouseAndDropsIt()
     {
-        BeginWith(1, 5);
-        Input.mousePosition = new Vector3(100, 300, 0);
+        BeginWith(1, 2, 5);
+        Play.Find("monk").transform.position = new Vector3(10, 0, 0);
+        Play.Frame();
+        Play.Frame();
+        Input.mousePosition = new Vector3(280, 300, 0);
         Play.Frame("5");
         Assert.True(Dropped());
         Assert.True(Body("statue").velocity.x < 0);
+        Play.Frame("2");
+        Assert.Equal(Play.At("statue"), Play.At("monk"));
+        Play.Frame("1");
+        Assert.False(Dropped());
+        float before = Body("statue").velocity.x;
+        Input.mousePosition = new Vector3(700, 300, 0);
+        Play.Frame("5");
+        Assert.True(Dropped());
+        Assert.True(Body("statue").velocity.x > before);
     }
 
     [Fact]
