@@ -84,11 +84,6 @@ namespace UnityEngine
             bools[name] = value;
         }
 
-        public bool GetBool(string name)
-        {
-            return bools.GetValueOrDefault(name);
-        }
-
         public void SetFloat(string name, float value)
         {
             floats[name] = value;

@@ -88,8 +88,7 @@ namespace UnityEngine
 
     public struct Quaternion
     {
-        public static Quaternion identity = new Quaternion { w = 1 };
-        public float w;
+        public static Quaternion identity = new Quaternion();
     }
 
     public struct LayerMask
