@@ -5,6 +5,7 @@ public class switchbehavior2 : MonoBehaviour
 {
     public gateBehavior gb;
     public gateBehavior2 gb2;
+    int weight;
 
     // Start is called before the first frame update
     void Start()
@@ -23,10 +24,10 @@ public class switchbehavior2 : MonoBehaviour
 	void OnTriggerEnter2D(Collider2D other)
 	{
 
-        // No weight count, so with both monk and statue on it, the first to leave already resets
-        // the gates.
+        // Counts the monk and the statue, so the gates reset only when the last one leaves.
         if (other.tag == "Statue" || other.tag == "Player")
         {
+            weight = weight + 1;
             gb.close();
             gb2.open();
         }
@@ -38,8 +39,12 @@ public class switchbehavior2 : MonoBehaviour
 	{
         if (other.tag == "Statue" || other.tag == "Player")
         {
-            gb.open();
-            gb2.close();
+            weight = weight - 1;
+            if (weight < 1)
+            {
+                gb.open();
+                gb2.close();
+            }
         }
 
 
